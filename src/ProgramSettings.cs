@@ -25,12 +25,9 @@ namespace SomeRandomProgram.Code
         {
             var Path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Settings.json");
 
-            // ReadAllLines drops the line breaks and the lines are joined with no separator, so a
-            // newline inside a JSON string value would vanish. Structural whitespace is
-            // unaffected.
-            var Raw = File.ReadAllLines(Path);
+            var Raw = File.ReadAllText(Path);
 
-            var Settings = JsonConvert.DeserializeObject<ProgramSettings>(string.Join("", Raw));
+            var Settings = JsonConvert.DeserializeObject<ProgramSettings>(Raw);
 
             // Every field is overwritten, so keys absent from the file reset to null, false or 0
             // rather than keeping current values.
